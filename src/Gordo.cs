@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Shows the Fire child when spectralFire is 1 and the Spectral child when it is 2. Any other value
+/// hides both.
+/// </summary>
+public class Gordo : MonoBehaviour {
+    int lastValue = 0;
+    void Update() {
+        // Only reacts to changes. Because lastValue starts at 0, an initial 0 does not hide the
+        // children.
+        if (lastValue == GordoPreferences.spectralFire) { return; }
+        lastValue = GordoPreferences.spectralFire;
+        Transform fire = transform.Find("Fire");
+        Transform ghost = transform.Find("Spectral");
+        fire.gameObject.active = lastValue == 1;
+        ghost.gameObject.active = lastValue == 2;
+    }
+}

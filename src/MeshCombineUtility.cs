@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// An empty class with no members or behaviour at all.
+/// </summary>
+public class MeshCombineUtility {}
