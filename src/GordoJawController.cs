@@ -3,7 +3,7 @@ using UnityEngine;
 public class GordoJawController : MonoBehaviour
 {
 	public float amountOpen;
-	public GordoMeshMorpher meshMorpher;
+	public GordoSuperMeshMorpher meshMorpher;
 	private void Update()
 	{
 		if (Input.GetKey(KeyCode.LeftShift) || Input.GetMouseButton(0))

@@ -3,7 +3,7 @@ using UnityEngine;
 public class GordoSuperMeshMorpher : MonoBehaviour
 {
 	// Source meshes to blend between
-	private Mesh[] m_Meshes;
+	public Mesh[] m_Meshes;
 	private int m_SrcMesh = -1;
 	private int m_DstMesh = -1;
 	private float m_Weight = -1f;
@@ -43,6 +43,14 @@ public class GordoSuperMeshMorpher : MonoBehaviour
 		ramps[which] = total;
 		
 		UpdateMorph(); // Update the mesh, finally!
+	}
+	
+	/// <summary>
+	/// Blends from the first source mesh (0) to the second (1), so the weights become 1 - t and t.
+	/// </summary>
+	public void SetMorph(float t)
+	{
+		RampTowardTarget(1, t - ramps[1]);
 	}
 	
 	// Build the new mesh
