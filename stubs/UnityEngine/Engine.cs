@@ -85,6 +85,13 @@ namespace UnityEngine {
         }
 
         /// <summary>
+        /// The keys held in the last frame go up, so that the next frame's keys are pressed anew.
+        /// </summary>
+        public static void ReleaseKeys() {
+            Input.Next(new KeyCode[0]);
+        }
+
+        /// <summary>
         /// Runs one frame with these keys held: Start where due, Update, OnGUI, then what was
         /// destroyed goes and a scene load takes effect.
         /// </summary>
