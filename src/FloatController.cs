@@ -13,8 +13,7 @@ public class FloatController : MonoBehaviour {
 
 
     void Awake() {
-        // With no saved value GetInt returns 0, so the first run starts not floating despite the
-        // field default.
+        // With no saved value the field default stands.
         Load();
     }
 
@@ -49,6 +48,6 @@ public class FloatController : MonoBehaviour {
     }
 
     void Load() {
-        isFloating = PlayerPrefs.GetInt(floatingIdentifier) == 1;
+        isFloating = PlayerPrefs.GetInt(floatingIdentifier, isFloating ? 1 : 0) == 1;
     }
 }

@@ -6,10 +6,9 @@ using UnityEngine.UI;
 /// hides both.
 /// </summary>
 public class Gordo : MonoBehaviour {
-    int lastValue = 0;
+    int lastValue = -1;
     void Update() {
-        // Only reacts to changes. Because lastValue starts at 0, an initial 0 does not hide the
-        // children.
+        // Only reacts to changes. lastValue starts at -1, so the first value is always applied.
         if (lastValue == GordoPreferences.spectralFire) { return; }
         lastValue = GordoPreferences.spectralFire;
         Transform fire = transform.Find("Fire");

@@ -582,6 +582,13 @@ public class GordoPreferences : MonoBehaviour
 	   if(tb3 == 0) preferenceContext = CONTEXT_FILL_LIGHT_COLOR;
 	   if(tb3 == 1) preferenceContext = CONTEXT_FILL_LIGHT_POSITION;
 	   
+	   int tb5 = GUILayout.Toolbar(-1, new string[]{"Backdrop","Eye Color","Pupil Style","Accessories","Mask Style"});
+	   if(tb5 == 0) preferenceContext = CONTEXT_BACKDROP;
+	   if(tb5 == 1) preferenceContext = CONTEXT_EYE_COLOR;
+	   if(tb5 == 2) preferenceContext = CONTEXT_PUPIL_STYLE;
+	   if(tb5 == 3) preferenceContext = CONTEXT_ACCESSORIES;
+	   if(tb5 == 4) preferenceContext = CONTEXT_MASK_STYLE;
+	   
 	   GUILayout.Label("",  "Divider");
 	   
 	   //Bottom toolbar (Quit / Done)

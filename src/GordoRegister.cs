@@ -15,7 +15,7 @@ public class GordoRegister : MonoBehaviour {
 		}
 		string key=PlayerPrefs.GetString("registrationKey");
 		if (checkKey(key)) {
-			isRegistered=true;
+			Register.isRegistered=true;
 		}
 	}
 	
@@ -59,7 +59,7 @@ public class GordoRegister : MonoBehaviour {
 		if (!checkKey(theKey)) return;
 
 		PlayerPrefs.SetString("registrationKey",theKey);
-		isRegistered=true;
+		Register.isRegistered=true;
 		PlayerPrefs.Save();
 	}
 
@@ -97,7 +97,7 @@ public class GordoRegister : MonoBehaviour {
 	void OnGUI () {
 		// Fades the GUI in, reaching full opacity 0.5 s after the level loads.
 		GUI.color=new Color(GUI.color.r,GUI.color.g,GUI.color.b,Mathf.Min(1,(Time.timeSinceLevelLoad*2)));
-		if (isRegistered) {
+		if (Register.isRegistered) {
 			Application.LoadLevel("Gordo");
 			return;
 		}

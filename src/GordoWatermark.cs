@@ -4,7 +4,7 @@ public class GordoWatermark : MonoBehaviour {
 	public GUIStyle watermarkStyle;
 	
 	void Start () {
-		if (GordoRegister.isRegistered)
+		if (Register.isRegistered)
 			Destroy(gameObject);
 	}
 	
