@@ -24,7 +24,7 @@ public class AccessoryToggler : PreferencePanel {
         UpdateAccessories();
     }
 
-    void DoWindow() {
+    protected override void DoWindow(int windowID) {
         GUILayout.Space((float)44);
 
         GUILayout.BeginVertical();
@@ -52,12 +52,12 @@ public class AccessoryToggler : PreferencePanel {
     }
 
 
-    void Save() {
+    protected override void Save() {
         PlayerPrefs.SetInt(accessoryGroupName, setting);
         UpdateAccessories();
     }
 
-    void Load() {
+    protected override void Load() {
         // With nothing saved, setting is 0 and the first accessory shows.
         setting = PlayerPrefs.GetInt(accessoryGroupName);
         UpdateAccessories();

@@ -22,7 +22,7 @@ public class CameraController : PreferencePanel {
 		this.transform.localEulerAngles = new Vector3(0, 180, 360 * cameraRotation);
 	}
 
-    void DoWindow() {
+    protected override void DoWindow(int windowID) {
         GUILayout.Space((float)44);
 
         GUILayout.BeginVertical();
@@ -54,16 +54,15 @@ public class CameraController : PreferencePanel {
         GUILayout.EndVertical();
     }
 
-    void Save() {
+    protected override void Save() {
         // These keys are fixed, so the two identifier fields are not used for storage.
         PlayerPrefs.SetFloat("MMcameraZoom", cameraZoom);
         PlayerPrefs.SetFloat("MMcameraRotation", this.cameraRotation);
     }
 
-    void Load() {
-        // With nothing saved, both load as 0, which means nearest and unrotated, not the field
-        // default of 0.5.
-        cameraZoom = PlayerPrefs.GetFloat("MMcameraZoom");
-        cameraRotation = PlayerPrefs.GetFloat("MMcameraRotation");
+    protected override void Load() {
+        // With nothing saved, the field defaults stand.
+        cameraZoom = PlayerPrefs.GetFloat("MMcameraZoom", cameraZoom);
+        cameraRotation = PlayerPrefs.GetFloat("MMcameraRotation", cameraRotation);
     }
 }

@@ -24,7 +24,7 @@ public class FloatingToggler : PreferencePanel {
     }
 
 
-    void DoWindow() {
+    protected override void DoWindow(int windowID) {
         GUILayout.Space((float)44);
 
         GUILayout.BeginVertical();
@@ -45,12 +45,12 @@ public class FloatingToggler : PreferencePanel {
     }
 
 
-    void Save() {
+    protected override void Save() {
         // Uses the same key as FloatController, so the two share one saved setting.
         PlayerPrefs.SetInt(floatingIdentifier, isFloating ? 1 : 0);
     }
 
-    void Load() {
-        isFloating = PlayerPrefs.GetInt(floatingIdentifier) == 1;
+    protected override void Load() {
+        isFloating = PlayerPrefs.GetInt(floatingIdentifier, isFloating ? 1 : 0) == 1;
     }
 }

@@ -10,6 +10,7 @@ public class PreferencePanel : MonoBehaviour {
     public int windowWidth = 480;
     public int windowHeight = 260;
     protected bool didDismiss;
+    bool showing;
     int maskStyle;
 
     void Start() {
@@ -17,20 +18,30 @@ public class PreferencePanel : MonoBehaviour {
         this.guiRect = new Rect((float)((Screen.width - this.windowWidth) * 0.5),
             (float)(Screen.height - this.windowHeight),
             (float)this.windowWidth, (float)this.windowHeight);
-        // Calls this class's private Load. Subclasses' private Load methods with the same name do
-        // not override it.
+        // Each panel overrides Load with its own.
         Load();
     }
 
     /// <summary>
-    /// Clears the dismiss flag. Callers poll DidDismiss to learn when OK was pressed.
+    /// Opens the window until OK is pressed. Callers poll DidDismiss to learn when OK was pressed.
     /// </summary>
-    void Show() {
+    public void Show() {
         this.didDismiss = false;
+        this.showing = true;
     }
 
     public bool DidDismiss() {
         return this.didDismiss;
+    }
+
+    void OnGUI() {
+        if (!showing) { return; }
+        DoGUI();
+        // OK saves the choice and closes the window.
+        if (didDismiss) {
+            Save();
+            showing = false;
+        }
     }
 
     void DoGUI() {
@@ -38,15 +49,15 @@ public class PreferencePanel : MonoBehaviour {
         GUILayout.Window(20, this.guiRect, DoWindow, "");
     }
 
-    void Save() {
+    protected virtual void Save() {
 
     }
 
-    void Load() {
+    protected virtual void Load() {
 
     }
 
-    void DoWindow(int windowID) {
+    protected virtual void DoWindow(int windowID) {
         GUILayout.Space((float)44);
 
         GUILayout.BeginVertical();

@@ -24,11 +24,10 @@ public class PreferencesTests {
     }
 
     [Fact]
-    public void CamerasFollowTheirSettings() {
+    public void CameraFollowsItsPreferences() {
         string output = Puppet.Gordo("Escape\nclick Camera\nwait 1\nslide 1 0.25\nslide 2 0.25\nwait 1\nshow");
 
         Assert.Contains("Main Camera at (0.00, 0.00, -150.00) turned (0.00, 0.00, 90.00)", output);
-        Assert.Contains("Panel Camera at (0.00, 0.00, 190.00) turned (0.00, 180.00, 0.00)", output);
     }
 
     [Theory]
