@@ -24,6 +24,7 @@ public static class Program {
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         PlayerPrefs.Open(prefs);
         Engine.quit = false;
+        Engine.screen.Clear();
         Scenes.Register();
         Engine.LoadScene(firstScene);
         string lastScreen = "";
