@@ -50,6 +50,7 @@ public class GordoSuperMeshMorpher : MonoBehaviour
 	/// </summary>
 	public void SetMorph(float t)
 	{
+		if (ramps == null) return; // Awake refused the meshes
 		RampTowardTarget(1, t - ramps[1]);
 	}
 	
@@ -77,6 +78,7 @@ public class GordoSuperMeshMorpher : MonoBehaviour
 	
 	void OnGUI()
 	{
+		if (ramps == null) return; // Awake refused the meshes
 		string sliders="";
 		for (int i = 0; i < ramps.Length; i++)
 		{
