@@ -163,9 +163,12 @@ public class GordoWelcomeSplash : MonoBehaviour {
 	private bool ToggleBTN;
 	
 	void Update () {
-		// Space or Return closes the window, and ? or / reopens it. This runs whether the window
-		// is shown or not.
-		if ((Input.GetKeyDown("space")||Input.GetKeyDown("return"))) welcomeShown=false;
+		// Space or Return closes the shown window and hides the cursor, as Okay does, and ? or /
+		// reopens it.
+		if (welcomeShown&&(Input.GetKeyDown("space")||Input.GetKeyDown("return"))) {
+			welcomeShown=false;
+			Cursor.visible=false;
+		}
 		if ((Input.GetKeyDown(KeyCode.Question)||Input.GetKeyDown(KeyCode.Slash))) welcomeShown=true;
 	}
 	
