@@ -25,7 +25,7 @@ public class AccessoryToggler : PreferencePanel {
     }
 
     protected override void DoWindow(int windowID) {
-        GUILayout.Space((float)44);
+        GUILayout.Space(44);
 
         GUILayout.BeginVertical();
 
@@ -38,7 +38,7 @@ public class AccessoryToggler : PreferencePanel {
         GUILayout.EndHorizontal();
 
         GUILayout.BeginHorizontal();
-        GUILayout.Space((float)20);
+        GUILayout.Space(20);
         for (int i = 0; i < accessories.Length; ++i) {
             // Clicking a toggle that is already on keeps it selected, so the toggles work like
             // radio buttons.

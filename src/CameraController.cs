@@ -23,7 +23,7 @@ public class CameraController : PreferencePanel {
 	}
 
     protected override void DoWindow(int windowID) {
-        GUILayout.Space((float)44);
+        GUILayout.Space(44);
 
         GUILayout.BeginVertical();
 
@@ -36,19 +36,19 @@ public class CameraController : PreferencePanel {
         GUILayout.EndHorizontal();
 
         GUILayout.BeginHorizontal();
-        GUILayout.Space((float)20);
+        GUILayout.Space(20);
         GUILayout.Label("Camera Distance: ", "BoldText");
-        GUILayout.Space((float)20);
+        GUILayout.Space(20);
         this.cameraZoom = GUILayout.HorizontalSlider(this.cameraZoom, 0, 1);
-        GUILayout.Space((float)40);
+        GUILayout.Space(40);
         GUILayout.EndHorizontal();
 
         GUILayout.BeginHorizontal();
-        GUILayout.Space((float)20);
+        GUILayout.Space(20);
         GUILayout.Label("Camera Rotation: ", "BoldText");
-        GUILayout.Space((float)20);
+        GUILayout.Space(20);
         this.cameraRotation = GUILayout.HorizontalSlider(this.cameraRotation, 0, 1);
-        GUILayout.Space((float)40);
+        GUILayout.Space(40);
         GUILayout.EndHorizontal();
 
         GUILayout.EndVertical();

@@ -25,7 +25,7 @@ public class FloatingToggler : PreferencePanel {
 
 
     protected override void DoWindow(int windowID) {
-        GUILayout.Space((float)44);
+        GUILayout.Space(44);
 
         GUILayout.BeginVertical();
 
@@ -33,7 +33,7 @@ public class FloatingToggler : PreferencePanel {
         GUILayout.FlexibleSpace();
 
         GUILayout.BeginHorizontal();
-        GUILayout.Space((float)20);
+        GUILayout.Space(20);
         isFloating = GUILayout.Toggle(this.isFloating, "Enable floating effect");
 
         if (GUILayout.Button(" - OK - ", "ShortButton")) {

@@ -15,9 +15,9 @@ public class PreferencePanel : MonoBehaviour {
 
     void Start() {
         // Centred horizontally and placed against the bottom edge of the screen.
-        this.guiRect = new Rect((float)((Screen.width - this.windowWidth) * 0.5),
-            (float)(Screen.height - this.windowHeight),
-            (float)this.windowWidth, (float)this.windowHeight);
+        this.guiRect = new Rect((Screen.width - this.windowWidth) * 0.5f,
+            Screen.height - this.windowHeight,
+            this.windowWidth, this.windowHeight);
         // Each panel overrides Load with its own.
         Load();
     }
@@ -58,7 +58,7 @@ public class PreferencePanel : MonoBehaviour {
     }
 
     protected virtual void DoWindow(int windowID) {
-        GUILayout.Space((float)44);
+        GUILayout.Space(44);
 
         GUILayout.BeginVertical();
 
@@ -71,7 +71,7 @@ public class PreferencePanel : MonoBehaviour {
         GUILayout.EndHorizontal();
 
         GUILayout.BeginHorizontal();
-        GUILayout.Space((float)20);
+        GUILayout.Space(20);
 
         GUILayout.BeginVertical();
         // The labels are laid out in four columns of two, so the style numbers do not follow
@@ -114,7 +114,7 @@ public class PreferencePanel : MonoBehaviour {
         GUILayout.EndHorizontal();
 
         GUILayout.BeginHorizontal();
-        GUILayout.Space((float)20);
+        GUILayout.Space(20);
         GUILayout.EndHorizontal();
 
         GUILayout.EndVertical();
