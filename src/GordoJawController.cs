@@ -15,8 +15,7 @@ public class GordoJawController : MonoBehaviour
 			amountOpen = Mathf.Max(0f, amountOpen - Time.deltaTime * speed);
 		}
 		// Eases out: 0 and 1 map to themselves, 0.5 gives about 0.71.
-		float num = Mathf.Sin(amountOpen * Mathf.PI / 2f);
-		meshMorpher.SetMorph(num);
+		meshMorpher.SetMorph(Mathf.Sin(amountOpen * Mathf.PI / 2f));
 	}
 
     /// <summary>
