@@ -40,9 +40,9 @@ public class GordoBlinkingController : MonoBehaviour {
 
     void drawBlinkProgress(float amt) {
         // Peaks at the midpoint, so the eyes drop 5 units and then return.
-        float offsetY = Mathf.Sin(amt * Mathf.PI);
+        float dropFraction = Mathf.Sin(amt * Mathf.PI);
 
-        leftEye.localPosition = new Vector3(leftEye.localPosition.x, baseY + this.offsetY * offsetY, leftEye.localPosition.z);
-        rightEye.localPosition = new Vector3(rightEye.localPosition.x, baseY + this.offsetY * offsetY, rightEye.localPosition.z);
+        leftEye.localPosition = new Vector3(leftEye.localPosition.x, baseY + offsetY * dropFraction, leftEye.localPosition.z);
+        rightEye.localPosition = new Vector3(rightEye.localPosition.x, baseY + offsetY * dropFraction, rightEye.localPosition.z);
     }
 }
