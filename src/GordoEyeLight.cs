@@ -8,28 +8,28 @@ public class GordoEyeLight : MonoBehaviour {
             default:
                 break;
             case 0:
-                base.gameObject.GetComponent<Light>().color = Color.black;
+                gameObject.GetComponent<Light>().color = Color.black;
                 break;
             case 1:
-                base.gameObject.GetComponent<Light>().color = Color.red;
+                gameObject.GetComponent<Light>().color = Color.red;
                 break;
             case 2:
-                base.gameObject.GetComponent<Light>().color = Color.green;
+                gameObject.GetComponent<Light>().color = Color.green;
                 break;
             case 3:
-                base.gameObject.GetComponent<Light>().color = Color.blue;
+                gameObject.GetComponent<Light>().color = Color.blue;
                 break;
             case 4:
-                base.gameObject.GetComponent<Light>().color = Color.magenta;
+                gameObject.GetComponent<Light>().color = Color.magenta;
                 break;
             case 5:
-                base.gameObject.GetComponent<Light>().color = Color.yellow;
+                gameObject.GetComponent<Light>().color = Color.yellow;
                 break;
             case 6:
-                base.gameObject.GetComponent<Light>().color = Color.cyan;
+                gameObject.GetComponent<Light>().color = Color.cyan;
                 break;
             case 7:
-                base.gameObject.GetComponent<Light>().color = Color.white;
+                gameObject.GetComponent<Light>().color = Color.white;
                 break;
         }
     }
