@@ -78,9 +78,9 @@ public class GordoWelcomeSplash : MonoBehaviour {
 		GUI.Label(new Rect(SkullOffsetX,SkullOffsetY,0,0),"","Skull");
 	}
 	
-	void DoMyWindow3 (int windowID) {
-		AddSpikes(windowRect3.width);
-		FancyTop(windowRect3.width);
+	void DoWelcomeWindow (int windowID) {
+		AddSpikes(welcomeWindowRect.width);
+		FancyTop(welcomeWindowRect.width);
 			GUILayout.Space(8);
 			GUILayout.BeginVertical();
 				GUILayout.Label("Gordo");
@@ -144,19 +144,19 @@ public class GordoWelcomeSplash : MonoBehaviour {
 				}
 			GUILayout.EndVertical();
 		
-		WaxSeal(windowRect3.width, windowRect3.height);
+		WaxSeal(welcomeWindowRect.width, welcomeWindowRect.height);
 		
 		// The oversized rect makes the whole window a drag handle.
 		GUI.DragWindow(new Rect (0,0,10000,10000));
 	}
 	
 	bool welcomeShown=true;
-	private float HroizSliderValue = 0.5f;
+	private float HorizSliderValue = 0.5f;
 	private float VertSliderValue = 0.5f;
 	/// <summary>
-	/// The starting rect centres a 500x460 window, the same size as the pane constants.
+	/// The starting rect centres a window of the pane size.
 	/// </summary>
-	private Rect windowRect3 =new Rect((Screen.width-500f)/2f,(Screen.height-460f)/2f,500,460);
+	private Rect welcomeWindowRect =new Rect((Screen.width-preferencesPaneWidth)/2f,(Screen.height-preferencesPaneHeight)/2f,preferencesPaneWidth,preferencesPaneHeight);
 	private const float preferencesPaneWidth=500;
 	private const float preferencesPaneHeight=460;
 	private Vector2 scrollPosition;
@@ -178,7 +178,7 @@ public class GordoWelcomeSplash : MonoBehaviour {
 		Cursor.visible=true;
 		GUI.skin=mySkin;
 		// Storing the returned rect keeps a dragged window's position between frames.
-		windowRect3=GUI.Window(0,windowRect3,DoMyWindow3,"");
+		welcomeWindowRect=GUI.Window(0,welcomeWindowRect,DoWelcomeWindow,"");
 		GUI.BeginGroup(new Rect(0, 0, 100, 100));
 		GUI.EndGroup();
 	}
