@@ -582,12 +582,12 @@ public class GordoPreferences : MonoBehaviour
 	   if(tb3 == 0) preferenceContext = CONTEXT_FILL_LIGHT_COLOR;
 	   if(tb3 == 1) preferenceContext = CONTEXT_FILL_LIGHT_POSITION;
 	   
-	   int tb5 = GUILayout.Toolbar(-1, new string[]{"Backdrop","Eye Color","Pupil Style","Accessories","Mask Style"});
-	   if(tb5 == 0) preferenceContext = CONTEXT_BACKDROP;
-	   if(tb5 == 1) preferenceContext = CONTEXT_EYE_COLOR;
-	   if(tb5 == 2) preferenceContext = CONTEXT_PUPIL_STYLE;
-	   if(tb5 == 3) preferenceContext = CONTEXT_ACCESSORIES;
-	   if(tb5 == 4) preferenceContext = CONTEXT_MASK_STYLE;
+	   int tb4 = GUILayout.Toolbar(-1, new string[]{"Backdrop","Eye Color","Pupil Style","Accessories","Mask Style"});
+	   if(tb4 == 0) preferenceContext = CONTEXT_BACKDROP;
+	   if(tb4 == 1) preferenceContext = CONTEXT_EYE_COLOR;
+	   if(tb4 == 2) preferenceContext = CONTEXT_PUPIL_STYLE;
+	   if(tb4 == 3) preferenceContext = CONTEXT_ACCESSORIES;
+	   if(tb4 == 4) preferenceContext = CONTEXT_MASK_STYLE;
 	   
 	   GUILayout.Label("",  "Divider");
 	   
@@ -595,10 +595,10 @@ public class GordoPreferences : MonoBehaviour
 	   GUILayout.BeginHorizontal();
 	    // Pushes the Quit/Done pair to the right. With a 610 px window this is 366 px.
 	    GUILayout.Space(mainWindowWidth * (3f/5f));
-	    int tb4 = GUILayout.Toolbar(-1, new string[]{"Quit","Done"});
+	    int tb5 = GUILayout.Toolbar(-1, new string[]{"Quit","Done"});
 	    // Application.Quit has no effect in the editor, and nothing is saved on this path.
-	    if(tb4 == 0) Application.Quit(); //Quit the game
-	    if(tb4 == 1) { //Close window and save prefs
+	    if(tb5 == 0) Application.Quit(); //Quit the game
+	    if(tb5 == 1) { //Close window and save prefs
 		  // Done mirrors closing with Escape: hide the menu, hide the cursor, save.
 		  preferenceContext = CONTEXT_HIDDEN; 
 		  Cursor.visible = false;
